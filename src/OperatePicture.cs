@@ -29,7 +29,7 @@ namespace PictureHelper
 
             byte A;
             //图像所用的4个字节2进制是由低到高排列的
-            byte* Pointer = (byte*)(void*)BmpData.Scan0;
+            byte* Pointer = (byte*)BmpData.Scan0;
             for (int i = 0; i < BmpData.Width; i++)//width=图片宽度
             {
 
