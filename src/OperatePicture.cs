@@ -27,7 +27,6 @@ namespace PictureHelper
             // source format. The pointer offsets below rely on that order.
             BitmapData BmpData = Result.LockBits(Rect, ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
 
-            byte A;
             //图像所用的4个字节2进制是由低到高排列的
             byte* Pointer = (byte*)BmpData.Scan0;
             for (int i = 0; i < BmpData.Width; i++)//width=图片宽度
@@ -35,12 +34,11 @@ namespace PictureHelper
 
                 for (int j = 0; j < BmpData.Height; j++)//height=图片高度
                 {
-                    A = Pointer[3];//图像的第4字节保存了透明度
                     Pointer[0] = color.B;//修改颜色
                     Pointer[1] = color.G;
                     Pointer[2] = color.R;
 
-                    Pointer[3] = Pointer[3];//保留透明度
+                    //图像的第4字节保存了透明度，保留不变
                     Pointer += 4;//每个像素占4字节，所以跳过4字节
 
                 }
